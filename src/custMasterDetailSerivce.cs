@@ -1,0 +1,19 @@
+using BlazorMysql.Data;
+using BlazorMysql.Models;
+using System.Linq;
+using System.Threading.Tasks;
+
+namespace BlazorMysql.Data
+{
+    public class custMasterDetailSerivce
+    {
+        private custConnectoins objUsers = new custConnectoins();
+        public async Task<custmaster[]> GetCustDetails(string CustName,string Email)
+        {
+            // Result blocks the calling thread until the lookup finishes; the extra ToArray makes
+            // a second copy.
+            custmaster[] custsObjs = objUsers.GetCustDetails(CustName,Email).Result.ToArray();
+            return custsObjs;
+        }
+    }
+}
