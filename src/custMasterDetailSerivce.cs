@@ -1,6 +1,5 @@
 using BlazorMysql.Data;
 using BlazorMysql.Models;
-using System.Linq;
 using System.Threading.Tasks;
 
 namespace BlazorMysql.Data
@@ -10,10 +9,8 @@ namespace BlazorMysql.Data
         private custConnectoins objUsers = new custConnectoins();
         public async Task<custmaster[]> GetCustDetails(string CustName,string Email)
         {
-            // Result blocks the calling thread until the lookup finishes; the extra ToArray makes
-            // a second copy.
-            custmaster[] custsObjs = objUsers.GetCustDetails(CustName,Email).Result.ToArray();
-            return custsObjs;
+            // Result blocks the calling thread until the lookup finishes.
+            return objUsers.GetCustDetails(CustName,Email).Result;
         }
     }
 }
