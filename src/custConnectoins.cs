@@ -19,7 +19,7 @@ namespace BlazorMysql.Data
         /// </summary>
         public async Task<custmaster[]> GetCustDetails(string CustName, string Email)
         {
-            List<custmaster> users = new List<custmaster>();
+            List<custmaster> custs = new List<custmaster>();
             using (MySqlConnection conn = mySQLSqlHelper.GetConnection())
             {
                 conn.Open();
@@ -51,7 +51,7 @@ namespace BlazorMysql.Data
                         {
                             // Reading a column that holds NULL throws, so the procedure must
                             // return non-null values for all five columns.
-                            users.Add(new custmaster()
+                            custs.Add(new custmaster()
                             {
                                 CustCd = reader.GetInt32("CustCd"),
                                 CustName = reader.GetString("CustName"),
@@ -64,7 +64,7 @@ namespace BlazorMysql.Data
                 }
             }
             // Rows stay in the order the procedure returned them.
-            return users.ToArray();
+            return custs.ToArray();
         }
     }
 }

@@ -6,11 +6,11 @@ namespace BlazorMysql.Data
 {
     public class custMasterDetailSerivce
     {
-        private custConnectoins objUsers = new custConnectoins();
+        private custConnectoins objCusts = new custConnectoins();
         public async Task<custmaster[]> GetCustDetails(string CustName,string Email)
         {
             // Result blocks the calling thread until the lookup finishes.
-            return objUsers.GetCustDetails(CustName,Email).Result;
+            return objCusts.GetCustDetails(CustName,Email).Result;
         }
     }
 }
